@@ -1,0 +1,7 @@
+namespace EARfit5.Interfaces
+{
+	public interface IExposeInstanceName
+	{
+		string GetInstanceName();
+	}
+}

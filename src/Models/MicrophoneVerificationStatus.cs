@@ -1,0 +1,11 @@
+namespace EARfit5.Models
+{
+    public enum MicrophoneVerificationStatus
+    {
+        Success,
+        SlightMicrophoneResponseDrift,
+        FirstTimeCalibration,
+        BaselineResponseOutOfFactoryRange,
+        SeriousMicrophoneResponseDrift,
+    }
+}

@@ -1,0 +1,9 @@
+namespace EARfit5.Models
+{
+    public enum ProductTypes
+    {
+        Undefined,
+        Plugs,
+        EarMuffs,
+    }
+}

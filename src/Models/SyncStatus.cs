@@ -1,0 +1,10 @@
+namespace EARfit5.Models
+{
+    public enum SyncStatus
+    {
+        Ok,
+        ExternallyModified,
+        Conflict,
+        Error
+    }
+}

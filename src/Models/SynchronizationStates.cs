@@ -1,0 +1,10 @@
+namespace EARfit5.Models
+{
+    public enum SynchronizationStates
+    {
+        NotSynchronized,
+        InProgress,
+        CompletedWithConflicts,
+        Synchronized,
+    }
+}
