@@ -1,0 +1,8 @@
+using System;
+
+namespace EARfit5.Models
+{
+	public class Company : BaseTypedModel<Guid>
+	{
+	}
+}
