@@ -27,6 +27,12 @@ namespace EARfit5.Models.Tests
 			Assert.Equal("Ana Silva (E-17)", ana.GetInstanceName());
 			Assert.Equal("Ana Silva", op.FullName);
 			Assert.Equal("Ana Silva", op.GetInstanceName());
+
+			ana.FirstName = "Bea";
+			ana.LastName = "Costa";
+			ana.Number = "E-18";
+			Assert.Equal("Bea Costa (E-18)", ana.FullName);
+			Assert.Equal("Costa, Bea", ana.FullNameNoIDWithComma);
 		}
 
 		[Fact]

@@ -20,6 +20,9 @@ namespace EARfit5.Models
 		private string _fullNameWithComma;
 		private string _fullNameNoIDWithComma;
 		private double _exposure;
+		private string _lastName;
+		private string _firstName;
+		private string _number;
 
 		public Employee()
 		{
@@ -35,8 +38,31 @@ namespace EARfit5.Models
 			AllowAddFromCloud = false;
 		}
 
-		public string LastName { get; set; }
-		public string FirstName { get; set; }
+		public string LastName
+		{
+			get
+			{
+				return _lastName;
+			}
+			set
+			{
+				_lastName = value;
+				ClearFullNames();
+			}
+		}
+
+		public string FirstName
+		{
+			get
+			{
+				return _firstName;
+			}
+			set
+			{
+				_firstName = value;
+				ClearFullNames();
+			}
+		}
 
 		public double Exposure
 		{
@@ -59,7 +85,18 @@ namespace EARfit5.Models
 		[Newtonsoft.Json.JsonIgnore]
 		public bool ExposureDataNotValid { get; set; }
 
-		public string Number { get; set; }
+		public string Number
+		{
+			get
+			{
+				return _number;
+			}
+			set
+			{
+				_number = value;
+				ClearFullNames();
+			}
+		}
 		[Newtonsoft.Json.JsonIgnore]
 		public string NumberBeforeEditing { get; set; }
 
@@ -119,6 +156,14 @@ namespace EARfit5.Models
 		public string GetInstanceName()
 		{
 			return FullName;
+		}
+
+		private void ClearFullNames()
+		{
+			_fullName = null;
+			_fullNameNoID = null;
+			_fullNameWithComma = null;
+			_fullNameNoIDWithComma = null;
 		}
 
 		public static string GetFullName(string firstName, string lastName, string number, bool addID, bool useComma)
