@@ -49,13 +49,13 @@ namespace EARfit5.Models
 		{
 		}
 
-		public MicrophoneMeasurement(DateTime minlocalData)
+		public MicrophoneMeasurement(DateTime minLocalDate)
 		{
 			MeasurementMicrophoneSensitivity = 0;
 			ReferenceMicrophoneSensitivity = 0;
-			CalibrationDate = minlocalData;
-			LastVerificationDate = minlocalData;
-			BaselineCaptured = minlocalData;
+			CalibrationDate = minLocalDate;
+			LastVerificationDate = minLocalDate;
+			BaselineCaptured = minLocalDate;
 			VerificationStatus = null;
 			HasVerificationPassed = null;
 			Verify_RMS_SPLX_Z = 0;
